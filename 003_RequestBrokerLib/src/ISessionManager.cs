@@ -1,0 +1,19 @@
+using Thrift.Transport;
+
+namespace RequestBrokerLib
+{
+    public interface ISessionManager
+    {
+        UserSession RegisterSession(int sessionId, string remoteToken);
+
+        UserSession RegisterSession(int sessionId);
+
+        void UnregisterSession(int sessionId);
+
+        UserSession GetSession(string tokenSession);
+
+        UserSession FindSession(int sessionId);
+
+        void Start();
+    }
+}
