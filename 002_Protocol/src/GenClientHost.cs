@@ -160,6 +160,9 @@ namespace Protocol {
             #endregion
 
         }
+        public interface Iface : ISync {
+        }
+
         public interface ISync {
             string ShareScannerDevices(string session, List<TwIdentity> scanners);
             Action GetNextAction(string session);

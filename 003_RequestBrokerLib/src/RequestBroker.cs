@@ -1,6 +1,6 @@
 using Protocol;
-using Protocol.BrokerHost;
-using Protocol.TwainHost;
+using static Protocol.BrokerHost;
+using static Protocol.TwainHost;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,5 +1,5 @@
 using Protocol;
-using Protocol.TwainHost;
+using static Protocol.TwainHost;
 using System;
 
 namespace RequestBrokerLib
