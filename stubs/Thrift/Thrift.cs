@@ -55,6 +55,8 @@ namespace Thrift
                 task.GetAwaiter().GetResult();
             } catch (Async.Transport.TTransportException e) {
                 throw new TTransportException(e.Message, e);
+            } catch (System.Net.Sockets.SocketException e) {
+                throw new TTransportException(e.Message, e);
             } catch (Async.Protocol.TProtocolException e) {
                 throw new TProtocolException(e.GetExceptionType(), e.Message, e);
             }
