@@ -49,7 +49,7 @@ namespace Tests
                 try {
                     transport.Open();
                     return new TBinaryProtocol(transport);
-                } catch (TTransportException) when (i < 50) {
+                } catch (TTransportException) when (i < 100) {
                     Thread.Sleep(100);
                 }
             }

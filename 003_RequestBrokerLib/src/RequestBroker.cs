@@ -11,7 +11,7 @@ using Thrift.Transport;
 
 namespace RequestBrokerLib
 {
-    public class RequestBroker : ISessionManager
+    public class RequestBroker : ISessionManager, ISessionObserver
     {
         private const string evtelioScanner = "EvtelioScanner";
 
@@ -184,6 +184,13 @@ namespace RequestBrokerLib
             }
 
             return null;
+        }
+
+        public void OnSessionLogoff(int sessionId)
+        {
+            var session = FindSession(sessionId);
+            if (session != null)
+                session.Shutdown();
         }
 
         private static readonly log4net.ILog logger = log4net.LogManager.GetLogger(typeof(RequestBroker));

@@ -1,0 +1,7 @@
+namespace RequestBrokerLib
+{
+    public interface ISessionObserver
+    {
+        void OnSessionLogoff(int sessionId);
+    }
+}
