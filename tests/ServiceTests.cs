@@ -100,7 +100,7 @@ namespace Tests
         }
 
         [Fact]
-        public void LogoffShutsTheSessionDownAndReleasesTheRedirection()
+        public async Task LogoffShutsTheSessionDownAndReleasesTheRedirection()
         {
             var id = Broker.NextSessionId();
             var session = broker.RegisterSession(id);
@@ -110,7 +110,7 @@ namespace Tests
 
             SessionChange(SessionChangeReason.SessionLogoff, id);
 
-            Assert.Equal(ActionCode.SHUTDOWN, waiting.Result.Code);
+            Assert.Equal(ActionCode.SHUTDOWN, (await waiting).Code);
             Assert.Null(broker.FindSession(id));
             Assert.False(Directory.Exists(RedirectionFolder(id)));
         }
