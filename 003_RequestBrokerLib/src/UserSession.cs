@@ -170,7 +170,7 @@ namespace RequestBrokerLib
                     state.SetResult( result, imageInfo, blobs);
                     return;
                 }
-                logger.ErrorFormat("Required job not found ScannerID={0} Scan Queue={1} Result Queue={2}", jobId, scanResults.Count, scanResults.Count);
+                logger.ErrorFormat("Required job not found ScannerID={0} Scan Queue={1} Result Queue={2}", jobId, scanRequests.Count, scanResults.Count);
             }
         }
 
