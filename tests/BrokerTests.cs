@@ -1,5 +1,8 @@
 using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
 using Protocol;
+using RequestBrokerLib;
 using Xunit;
 
 namespace Tests
@@ -60,6 +63,21 @@ namespace Tests
             Assert.Equal(new byte[] { 1, 2, 3 }, Assert.Single(result.ImageBlobs));
             Assert.Equal(640, Assert.Single(result.ImageInfos).ImageWidth);
             Assert.Equal(JobStatus.JOB_UNKNOWN, broker.Twain.GetJobStatus(user, jobId));
+            var again = broker.Twain.TransferImage(user, jobId);
+            Assert.NotEqual(0, again.Result);
+            Assert.Null(again.ImageBlobs);
+        }
+
+        [Fact]
+        public void SessionsRegisterFindAndUnregisterFromManyThreadsAtOnce()
+        {
+            ISessionManager manager = broker.Manager;
+            Parallel.ForEach(Enumerable.Range(0, 2000).Select(_ => Broker.NextSessionId()), id => {
+                var session = manager.RegisterSession(id);
+                Assert.Same(session, manager.FindSession(id));
+                Assert.Same(session, manager.GetSession(session.Token));
+                manager.UnregisterSession(id);
+            });
         }
 
         [Fact]

@@ -41,12 +41,12 @@ namespace RequestBrokerLib
             Task.Factory.StartNew(() =>
             {
                 BrokerServeImpl();              
-            });
+            }).ContinueWith(t => logger.Error("Serving BrokerHost failed", t.Exception), TaskContinuationOptions.OnlyOnFaulted);
 
             Task.Factory.StartNew(() =>
             {
                 TwainHostServeImpl();
-            });
+            }).ContinueWith(t => logger.Error("Serving TwainHost failed", t.Exception), TaskContinuationOptions.OnlyOnFaulted);
         }
 
 
@@ -143,7 +143,8 @@ namespace RequestBrokerLib
         public UserSession RegisterSession(int sessionId, string remoteToken)
         {
             UserSession session = new UserSession( sessionId, remoteToken);
-            sessions.Add(remoteToken, session);
+            lock (sessions)
+                sessions.Add(remoteToken, session);
             logger.InfoFormat("New session was registered ID={0} token={1}", sessionId, remoteToken);
             return session;
         }
@@ -157,6 +158,7 @@ namespace RequestBrokerLib
         void ISessionManager.UnregisterSession(int sessionId)
         {
             logger.InfoFormat("Unregister session ID={0} ", sessionId);
+            lock (sessions)
             foreach (var kv in sessions)
             {
                 if (kv.Value.SessionId == sessionId)
@@ -171,13 +173,15 @@ namespace RequestBrokerLib
         UserSession ISessionManager.GetSession(string sessionToken)
         {
             UserSession foundSession = null;
-            sessions.TryGetValue(sessionToken, out foundSession);
+            lock (sessions)
+                sessions.TryGetValue(sessionToken, out foundSession);
 
             return foundSession;
         }
 
         public UserSession FindSession(int localSessionId)
         {
+            lock (sessions)
             foreach( var kv in sessions) {
                 if ( kv.Value.SessionId == localSessionId)
                     return kv.Value; 

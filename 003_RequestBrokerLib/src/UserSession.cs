@@ -40,6 +40,7 @@ namespace RequestBrokerLib
         {
             logger.DebugFormat("ShutdownRequest ID={0} ", SessionId);
             exitRequest = true;
+            pruneTimer.Dispose();
             lock ( scanRequests) {
                 Monitor.Pulse( scanRequests);
             }
@@ -66,6 +67,9 @@ namespace RequestBrokerLib
                 if (scanRequests.Count > 0) {
                     scanState = scanRequests[0];
                     scanRequests.RemoveAt(0);
+                    lock ( scanResults) {
+                        scanResults.Add( scanState);
+                    }
                 }
                 else {
                     // idle state
@@ -74,10 +78,6 @@ namespace RequestBrokerLib
             }
 
             if ( scanState != null) {
-                lock ( scanResults) {
-                    scanResults.Add( scanState);
-                }
-
                 return scanState.MakeScanAction();
             }
 
@@ -118,6 +118,11 @@ namespace RequestBrokerLib
 
             lock( scanResults) {
                 var state = scanResults.Find( (h) => jobId == h.JobId);
+                if (state == null) {
+                    // an unknown, already transferred or pruned job fails (TWAIN's TWRC_FAILURE), with no images
+                    result.Result = 1;
+                    return result;
+                }
                 result.Result = state.ScanStatus;
                 if (result.Result == 0) {
                     result.ImageBlobs = state.ImageBlobs;
@@ -182,7 +187,7 @@ namespace RequestBrokerLib
             var now = DateTime.UtcNow;
             lock(scanRequests) {
                 scanRequests.RemoveAll( (h) => {
-                    var prune = (now-h.AccessTime).Minutes > 2;
+                    var prune = (now-h.AccessTime).TotalMinutes > 2;
                     logger.DebugFormat("JobId={0} consider prune a request: {1}", h.JobId, prune);
                     return prune;
                 });
@@ -191,7 +196,7 @@ namespace RequestBrokerLib
             // prune all job in results older than 1 min (assuming that client has missed these results)
             lock( scanResults) {
                 scanResults.RemoveAll( (h) => {
-                    var prune = (now-h.AccessTime).Minutes > 1;
+                    var prune = (now-h.AccessTime).TotalMinutes > 1;
                     logger.DebugFormat("JobId={0} consider prune the result: {1}", h.JobId, prune);
                     return prune;
                 });
