@@ -52,9 +52,12 @@ namespace Evtelio.DeviceRedir
 
                             try
                             {
-                                // Add throws on a duplicate session id; that failure is only
+                                // A duplicate session id keeps its recorded redirection and is only
                                 // logged, and the settings transfer below still runs.
-                                redirectors.Add(changeDescription.SessionId, new SysDirRedirection(changeDescription.SessionId));
+                                if (redirectors.ContainsKey(changeDescription.SessionId))
+                                    logger.InfoFormat("Redirection exists already Id={0}", changeDescription.SessionId);
+                                else
+                                    redirectors.Add(changeDescription.SessionId, new SysDirRedirection(changeDescription.SessionId));
                             }
                             catch (Exception whatR2)
                             {
@@ -102,12 +105,13 @@ namespace Evtelio.DeviceRedir
                             redirectors.TryGetValue(changeDescription.SessionId, out redirector);
                             if (redirector != null)
                             {
-                                redirector.Dispose();
                                 redirectors.Remove(changeDescription.SessionId);
+                                redirector.Dispose();
                             }
                         }
-                        catch (Exception)
-                        {                           
+                        catch (Exception whatR3)
+                        {
+                            logger.ErrorFormat("Release of redirection failed: {0}", whatR3.ToString());
                         }
 
                         break;
