@@ -59,9 +59,9 @@ namespace Evtelio.DeviceRedir
                                 else
                                     redirectors.Add(changeDescription.SessionId, new SysDirRedirection(changeDescription.SessionId));
                             }
-                            catch (Exception whatR2)
+                            catch (Exception ex)
                             {
-                                logger.InfoFormat("Creation of redirection failed: {0}", whatR2.ToString());
+                                logger.InfoFormat("Creation of redirection failed: {0}", ex.ToString());
                              }
  
                                 // Runs on a task so the session-change callback returns without
@@ -109,9 +109,9 @@ namespace Evtelio.DeviceRedir
                                 redirector.Dispose();
                             }
                         }
-                        catch (Exception whatR3)
+                        catch (Exception ex)
                         {
-                            logger.ErrorFormat("Release of redirection failed: {0}", whatR3.ToString());
+                            logger.ErrorFormat("Release of redirection failed: {0}", ex.ToString());
                         }
 
                         break;
@@ -120,9 +120,9 @@ namespace Evtelio.DeviceRedir
                 }
 
             }
-            catch (Exception whatR)
+            catch (Exception ex)
             {
-                logger.ErrorFormat("Exception on session tracking SessionID={0} What={1}" , changeDescription.SessionId , whatR.ToString());
+                logger.ErrorFormat("Exception on session tracking SessionID={0} What={1}" , changeDescription.SessionId , ex.ToString());
             }
             // Reached for every reason, including ones not handled above, and after a logged
             // exception.

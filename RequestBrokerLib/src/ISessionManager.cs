@@ -10,7 +10,7 @@ namespace RequestBrokerLib
 
         void UnregisterSession(int sessionId);
 
-        UserSession GetSession(string tokenSession);
+        UserSession GetSession(string sessionToken);
 
         UserSession FindSession(int sessionId);
 

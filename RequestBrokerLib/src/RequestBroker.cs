@@ -71,13 +71,13 @@ namespace RequestBrokerLib
             else {
                 twainHost = new TwainDebugHostImpl(this);          
             }
-            var processor2 = new Protocol.TwainHost.Processor(twainHost);
+            var processor = new Protocol.TwainHost.Processor(twainHost);
 
             var pipeName = string.IsNullOrEmpty(dataPipeName) ? "BrokerPipeEndpoint" : dataPipeName;
-            var serverTransport2 = new TNamedPipeServerTransport(pipeName);
+            var serverTransport = new TNamedPipeServerTransport(pipeName);
 
-            var server2 = new Thrift.Server.TThreadPoolServer(processor2, serverTransport2);
-            server2.Serve();
+            var server = new Thrift.Server.TThreadPoolServer(processor, serverTransport);
+            server.Serve();
         }
 
         public static class TwainPlatform

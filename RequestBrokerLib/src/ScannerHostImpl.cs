@@ -12,10 +12,10 @@ namespace RequestBrokerLib
         private readonly string exchangeSlotName;
         private bool acceptEverySession;
 
-        public ScannerHostImpl( ISessionManager manager, string exchnageSlotName, bool acceptEverySession)
+        public ScannerHostImpl( ISessionManager manager, string exchangeSlotName, bool acceptEverySession)
         {
             sessionManager = manager;
-            this.exchangeSlotName = exchnageSlotName;
+            this.exchangeSlotName = exchangeSlotName;
             this.acceptEverySession = acceptEverySession;
         }
 
