@@ -72,9 +72,7 @@ namespace Evtelio.DeviceRedir
                                 // The token query succeeds only for a service running as
                                 // LocalSystem with a user logged on in that session; otherwise the
                                 // settings transfer is skipped.
-                                bool returnValue = WtsApi32.WTSQueryUserToken((uint)changeDescription.SessionId, out safeTokenHandle);
-
-                                if (returnValue)
+                                if (WtsApi32.WTSQueryUserToken((uint)changeDescription.SessionId, out safeTokenHandle))
                                 {
                                     using (safeTokenHandle)
                                     {

@@ -40,8 +40,7 @@ namespace Evtelio.DeviceRedir
             this.serviceInstaller.StartType = System.ServiceProcess.ServiceStartMode.Automatic;
             this.serviceInstaller.AfterInstall += new InstallEventHandler(ServiceInstaller_AfterInstall);
             // Add services to project
-            System.Configuration.Install.Installer[] arr = { this.processInstaller, this.serviceInstaller };
-            this.Installers.AddRange(arr);
+            this.Installers.AddRange(new System.Configuration.Install.Installer[] { this.processInstaller, this.serviceInstaller });
          }
 
         private void ServiceInstaller_AfterInstall(object sender, InstallEventArgs e)

@@ -98,7 +98,7 @@ namespace RequestBrokerLib
             // Simple pattern "Dir"\"*": means that that we want to copy all files from the directory path given to this folder
             if ((files.Length == 1) && files[0].EndsWith(@"\*")) {
                 var path = System.IO.Path.Combine( Environment.GetFolderPath( Environment.SpecialFolder.Windows), targetDir, files[0]);
-                files = Directory.GetFiles(path.Remove(path.Length - 1, 1)).ToArray();
+                files = Directory.GetFiles(path.Remove(path.Length - 1, 1));
             }
 
             for (var i = startFrom; i < amount; ++i)
@@ -124,7 +124,7 @@ namespace RequestBrokerLib
                 var fileName = System.IO.Path.GetFileName( file);
                 var targetPath = string.Empty;
                 var ext = System.IO.Path.GetExtension( file).ToLower();
-                if ( System.IO.Path.GetExtension( file).ToLower() == ".ds") {
+                if ( ext == ".ds") {
                     // parse the index
                     var nameOnly = System.IO.Path.GetFileNameWithoutExtension( file);
                     nameOnly = nameOnly.TrimEnd( Enumerable.Range( 48, 10).Select(c => (char)c).ToArray()); 

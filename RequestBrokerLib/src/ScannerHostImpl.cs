@@ -33,9 +33,7 @@ namespace RequestBrokerLib
             catch (Exception e)
             {
                 logger.ErrorFormat("Getting the next action failed. Token={0} Ex={1}", remoteToken, e.ToString());
-                var message = e.ToString();
-                var result = StateHolder.MakeFailedAction(message);
-                return result;
+                return StateHolder.MakeFailedAction(e.ToString());
             }
         }
 
@@ -53,8 +51,7 @@ namespace RequestBrokerLib
                     // second chance: the session of the current process
                     if ( session == null) {
                         if ( acceptEverySession) {
-                            var p = Process.GetCurrentProcess();
-                            session = sessionManager.FindSession( p.SessionId);
+                            session = sessionManager.FindSession( Process.GetCurrentProcess().SessionId);
                         }
 
                         // no session found - abort it
@@ -102,10 +99,7 @@ namespace RequestBrokerLib
         private UserSession GetUserContext()
         {
             var slot = Thread.GetNamedDataSlot(exchangeSlotName);
-            var v = Thread.GetData(slot);
-            var session = (UserSession)v;
-
-            return session;
+            return (UserSession)Thread.GetData(slot);
         }
 
         private static readonly log4net.ILog logger = log4net.LogManager.GetLogger(typeof(ScannerHostImpl));

@@ -47,8 +47,7 @@ namespace RequestBrokerLib
             if (session == null)
                 throw new InvalidOperationException(string.Format("Session {0} was not found", userId.SessionId));
 
-            var result = session.TransferImage( jobId);
-            return result;
+            return session.TransferImage( jobId);
         }
 
 
